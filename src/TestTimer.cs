@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class TestTimer : MonoBehaviour {
+	public static int time1 = 60;
+    public static TestTimer instance;
+   
+    private void Start () {
+        instance = this;
+        DontDestroyOnLoad(gameObject);
+        // Counts up once a second, starting one second after Start.
+        InvokeRepeating ("Timer", 1f, 1f);
+    }
+    
+    public void Timer () {
+        time1 ++;
+    }
+    
+    private void Update () {
+
+    }
+    
+    public void ResetTimer () {
+        // Cancelling first keeps two repeats from counting double.
+        CancelInvoke ("Timer");
+        time1 = 0;
+        InvokeRepeating ("Timer", 1f, 1f);
+    }
+}

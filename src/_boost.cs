@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class _boost : MonoBehaviour {
+
+	public float FadeTime = 2f;
+	float FadeMax;
+
+	bool fadein;
+	bool fadeout;
+	
+	void Start () {
+		FadeMax = FadeTime;
+		fadein = true;
+	}
+	
+	void Update () {
+		fadeIn ();
+		
+	}
+	void fadeIn (){
+		Color Opa = guiTexture.color;
+		float cal = Mathf.InverseLerp (0, 0.2f, FadeTime / FadeMax);
+		Opa.a = cal;
+		guiTexture.color = Opa;
+		
+		if (fadein == true){
+			// FadeTime bounces between about 1 and 4.9, moving 10 units per second, so one full
+			// swing takes roughly 0.8 seconds.
+			FadeTime-=Time.deltaTime * 10f;
+			
+			if (FadeTime <= 1)
+			fadein = false;
+		}else{
+			FadeTime+=Time.deltaTime * 10f;
+			
+			if(FadeTime >= 4.9)
+			fadein = true;
+		}
+	}
+	
+}
