@@ -4,8 +4,8 @@ public class StorePage : MonoBehaviour {
 	public Transform StorePageGroup;
 	public Transform StoreIconGroups;
 	/// <summary>
-	/// Order: no-ads, basic, value, mega, super, super saver. Clicks index
-	/// IGamesInApps.Instance.allSkus 0 to 5 in this same button order.
+	/// Order: no-ads, basic, value, mega, super, super saver. Clicks index skus 0 to 5 in this
+	/// same button order.
 	/// </summary>
 	static string [] skus = {"com.calvivia.lionattack.noads",
 	"com.calvivia.lionattack.basicpack","com.calvivia.lionattack.valuepack",
@@ -72,30 +72,30 @@ public class StorePage : MonoBehaviour {
 			// Only no-ads checks enabled. checkLocks disables it once NoAds is "true".
 			if (GameObject.Find ("storeNOADS").guiTexture.enabled) {
 			Debug.Log ("No Ads");
-			GoogleIAB.purchaseProduct (IGamesInApps.Instance.allSkus [0]);
+			GoogleIAB.purchaseProduct (skus [0]);
 			Debug.Log ("No Ads");
 			onTimeclick = true;
 			}
 		}
 
 		if (GameObject.Find ("storeBasicPack").guiTexture.GetScreenRect ().Contains (pos)) {
-			GoogleIAB.purchaseProduct (IGamesInApps.Instance.allSkus [1]);
+			GoogleIAB.purchaseProduct (skus [1]);
 			onTimeclick = true;
 		}
 		if (GameObject.Find ("storeValuePack").guiTexture.GetScreenRect ().Contains (pos)) {
-			GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[2]);
+			GoogleIAB.purchaseProduct(skus[2]);
 			onTimeclick = true;
 		}
 		if (GameObject.Find ("storeMegaPack").guiTexture.GetScreenRect ().Contains (pos)) {
-			GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[3]);
+			GoogleIAB.purchaseProduct(skus[3]);
 			onTimeclick = true;
 		}
 		if (GameObject.Find ("storeSuperPack").guiTexture.GetScreenRect ().Contains (pos)) {
-			GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[4]);
+			GoogleIAB.purchaseProduct(skus[4]);
 			onTimeclick = true;
 		}
 		if (GameObject.Find ("storeSuperSaverPack").guiTexture.GetScreenRect ().Contains (pos)) {
-			GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[5]);
+			GoogleIAB.purchaseProduct(skus[5]);
 			onTimeclick = true;
 		}
 	}

@@ -454,7 +454,7 @@ public class menucamera : MonoBehaviour {
 		{
 			TestTimer.instance.ResetTimer();
 		}
-		IGamesAdsManager.Instance.HideGplus ();
+		DaldaLorAdsManager.Instance.HideGplus ();
 			iTween.MoveTo(GameObject.Find("lvl1target").gameObject, iTween.Hash("y",0.004874766f, "time",1,"delay",1.25, "easetype", "easeOutExpo"));
 			iTween.MoveTo(GameObject.Find("lvlFooter").gameObject, iTween.Hash("y",0, "time",1,"delay",1, "easetype", "easeOutExpo"));
 			iTween.MoveTo(GameObject.Find("lvlPlay").gameObject, iTween.Hash("y",-0.01968955, "time",1,"delay",1.5, "easetype", "easeOutExpo"));

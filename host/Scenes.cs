@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// Each scene's objects, with the values that the engine's inspector would hold, and the Lion prefab.
+public static class Scenes
+{
+	public static void Register()
+	{
+		Engine.scenes = new List<string> { "menu", "Loading", "Loading1", "upgradelion" };
+		for (int i = 1; i <= 10; i++) Engine.scenes.Add("LEVEL" + i);
+		Engine.scenes.AddRange(new[] { "levelcomplete", "levelfail", "Gamewin", "levelselection", "levels" });
+		Engine.builder = Build;
+	}
+
+	static void Build(string scene)
+	{
+		if (scene == "menu") Menu();
+		if (scene == "Loading") new GameObject("Loading").AddComponent<loading>();
+		if (scene == "Loading1") new GameObject("Loading1").AddComponent<loading1>();
+		if (scene == "upgradelion") new GameObject("upgradelion").AddComponent<Upgradelion>();
+	}
+
+	static GameObject Obj(string name, float x, float y, float z, Transform parent = null)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent;
+		go.transform.localPosition = new Vector3(x, y, z);
+		return go;
+	}
+
+	// A screen image at viewport (x, y), w by h pixels.
+	static GUITexture Tex(string name, float x, float y, float w, float h, Transform parent = null, float alpha = 1)
+	{
+		GUITexture t = Obj(name, x, y, 0, parent).AddComponent<GUITexture>();
+		t.pixelInset = new Rect(0, 0, w, h);
+		t.color = new Color(1, 1, 1, alpha);
+		return t;
+	}
+
+	static GUIText Text(string name, float x, float y, Transform parent = null)
+	{
+		return Obj(name, x, y, 0, parent).AddComponent<GUIText>();
+	}
+
+	static Transform Group(string name, float x = 0, float y = 0)
+	{
+		return Obj(name, x, y, 0).transform;
+	}
+
+	// The cover that BgFade clears as the scene opens.
+	static void Cover()
+	{
+		BgFade fade = Tex("BgFade", 0, 0, Screen.width, Screen.height).gameObject.AddComponent<BgFade>();
+		fade.fadeBg = fade.guiTexture;
+		fade.fadeInTime = 1;
+		fade.fadeOutTime = 1;
+	}
+
+	static void Menu()
+	{
+		Obj("cammainposs", 0, 5, -10);
+		Obj("camstartposs", 0, 30, -60);
+		Obj("setcammainposs", 6, 5, -10);
+		Obj("lvlcammainposs", -6, 5, -10);
+		GameObject cam = Obj("Main Camera", 0, 30, -60);
+		cam.AddComponent<Camera>();
+		menucamera menu = cam.AddComponent<menucamera>();
+		menu.titleMain = Tex("titleMain", 1.56f, 0.62f, 400, 120);
+		menu.titleFree = Tex("titleFree", 1.69f, 0.5f, 250, 80);
+
+		Transform main = menu.Guigroup = Group("Menugroup");
+		Tex("Footer", 0, -1, 1280, 90, main);
+		Tex("Play", 0.45f, -1, 128, 90, main);
+		Tex("Settings", 0.02f, -1, 90, 90, main);
+		Tex("Moregames", 0.91f, -1, 90, 90, main);
+		Tex("Achievements", 0.02f, 1.5f, 90, 60, main);
+		Tex("Leaderboard", 0.1f, 1.5f, 90, 60, main);
+		Tex("Coins", 0.8f, 1.5f, 60, 60, main);
+		Tex("Coinspatch", 0.85f, 1.5f, 180, 70, main);
+		Tex("Coinsymbol", 0.86f, 1.5f, 50, 50, main);
+		Text("Totalcash", 0.9f, 1.5f);
+
+		Transform settings = menu.Settingsgroup = Group("Settingsgroup");
+		Tex("SetBg", 0.2f, -1.5f, 768, 500, settings);
+		Tex("Setfooter", 0.2f, -1.5f, 768, 60, settings);
+		Tex("Settings1", 0.35f, 1.5f, 380, 80, settings);
+		Tex("Webaddress", 0.35f, 1.5f, 380, 50, settings);
+		Tex("Moregames1", 0.3f, -1.5f, 90, 90, settings);
+		Tex("Help1", 0.45f, -1.5f, 90, 90, settings);
+		Tex("Sound", 0.6f, -1.5f, 90, 90, settings);
+		Tex("Close", 0.75f, -1, 70, 70, settings);
+		Tex("Helpbg", 0.25f, -1.5f, 640, 300, settings, 0);
+
+		// Three levels a page, odd ones low and even ones high.
+		Transform levels = menu.Levelsgroup = Group("Levels");
+		for (int i = 1; i <= 10; i++)
+			Tex("Level" + i, 0.12f + (i - 1) * 0.2824f, i <= 2 ? -0.5433441f : i % 2 == 1 ? -0.35f : -0.5f, 150, 100, levels);
+
+		Transform view = menu.TotallevelsGroup = Group("Levelview");
+		Tex("lvlBg", 0, 0, 1280, 720, view, 0);
+		Tex("setblkscreen", 0, 0, 1280, 720, view, 0);
+		Tex("lvlFooter", 0, -0.2660447f, 1280, 90, view);
+		Tex("lvl1target", 0.05f, -1, 400, 150, view, 0);
+		Tex("lvlPlay", 0.45f, -0.5485449f, 128, 90, view, 0);
+		Tex("lvlBack", 0.02f, 1.300201f, 90, 60, view);
+		Tex("Next", 0.93f, -0.2941008f, 70, 70, view);
+		Tex("Previous", 0.01f, -0.2941008f, 70, 70, view);
+		Tex("Help1lvl", 0.92f, 1.9f, 70, 60, view);
+		Tex("SetBglvl", 0.2f, -1.5f, 768, 400, view);
+		Tex("Helpbglvl", 0.25f, -1.5f, 640, 300, view);
+		Tex("Closelvl", 0.85f, -1.5f, 60, 60, view);
+		Tex("Screen", 0, 0, 1280, 720);
+
+		StorePage store = new GameObject("StorePage").AddComponent<StorePage>();
+		Transform page = store.StorePageGroup = Group("Storegroup");
+		Tex("storeBg", 0, 0, 1280, 720, page, 0);
+		Tex("Storeblkscreen", 0, 0, 1280, 720, page, 0);
+		Tex("storeFooter", 0, -0.266045f, 1280, 90, page);
+		Tex("storeNext", 0.93f, -0.294101f, 70, 70, page);
+		Tex("storePrevious", 0.01f, -0.294101f, 70, 70, page);
+		Tex("storeBack", 0.02f, 1.300201f, 90, 60, page);
+		// Two pages of three; the second starts where storemove's page 2 puts it on screen.
+		Transform icons = store.StoreIconGroups = Group("StoreIcons", 0.29302f, -0.8660201f);
+		string[] packs = { "storeNOADS", "storeBasicPack", "storeValuePack", "storeMegaPack", "storeSuperPack", "storeSuperSaverPack" };
+		for (int i = 0; i < packs.Length; i++)
+			Tex(packs[i], (i / 3) * 1.03762f + (i % 3) * 0.25f, 0, 160, 200, icons);
+
+		if (GameObject.Find("TestTimer") == null) new GameObject("TestTimer").AddComponent<TestTimer>();
+		Cover();
+	}
+}
