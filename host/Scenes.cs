@@ -10,6 +10,7 @@ public static class Scenes
 		for (int i = 1; i <= 10; i++) Engine.scenes.Add("LEVEL" + i);
 		Engine.scenes.AddRange(new[] { "levelcomplete", "levelfail", "Gamewin", "levelselection", "levels" });
 		Engine.builder = Build;
+		Engine.Prefab("Lion1", Lion());
 	}
 
 	static void Build(string scene)
@@ -18,6 +19,7 @@ public static class Scenes
 		if (scene == "Loading") new GameObject("Loading").AddComponent<loading>();
 		if (scene == "Loading1") new GameObject("Loading1").AddComponent<loading1>();
 		if (scene == "upgradelion") new GameObject("upgradelion").AddComponent<Upgradelion>();
+		if (scene.StartsWith("LEVEL")) Level(int.Parse(scene.Substring(5)));
 	}
 
 	static GameObject Obj(string name, float x, float y, float z, Transform parent = null)
@@ -127,5 +129,87 @@ public static class Scenes
 
 		if (GameObject.Find("TestTimer") == null) new GameObject("TestTimer").AddComponent<TestTimer>();
 		Cover();
+	}
+
+	// Placed at Playerpos, the lion faces +x with the follow camera behind it; Liontrigger reaches ahead.
+	static GameObject Lion()
+	{
+		GameObject lion = new GameObject("Lion1");
+		lion.tag = "Player";
+		lion.AddComponent<Collider>();
+		lion.AddComponent<move>();
+		Collider reach = Obj("Liontrigger", 2, 0, 0, lion.transform).AddComponent<Collider>();
+		reach.radius = 2;
+		reach.isTrigger = true;
+		reach.gameObject.AddComponent<Nameoftheanimal>();
+		Obj("Capsule", 0, 1, 0, lion.transform);
+		GameObject cam = Obj("Main Camera", 7, 1, 0, lion.transform);
+		cam.AddComponent<Camera>();
+		cam.AddComponent<newsmoothfollow>().Player1 = lion.transform;
+		return lion;
+	}
+
+	static readonly string[] kinds = { "Zebra", "Bear", "Elephant", "Stag", "Rhino", "Boar", "Wolf" };
+
+	static GameObject Animal(string name, float x, leveltarget target)
+	{
+		GameObject animal = Obj(name, x, 0, 0);
+		animal.tag = "animal";
+		animal.AddComponent<Collider>().radius = 1;
+		string kind = System.Array.Find(kinds, k => name.StartsWith(k)).ToLower();
+		var field = typeof(leveltarget).GetField(kind + "target");
+		field.SetValue(target, (int)field.GetValue(target) + 1);
+		target.Animalstokill++;
+		return animal;
+	}
+
+	static GameObject Light(GameObject animal)
+	{
+		return Obj("light", 0, 3, 0, animal.transform);
+	}
+
+	// Along the lion's way: coins, a standing animal, a moving one and one that attacks from its zone; each is a target.
+	static void Level(int n)
+	{
+		Obj("Playerpos", 0, 0, 0).transform.rotation = Quaternion.Euler(0, 180, 0);
+		leveltarget target = new GameObject("leveltarget").AddComponent<leveltarget>();
+		target.Levelreward = 500 * n;
+		foreach (float x in new[] { 10f, 32f, 57f, 62f })
+		{
+			GameObject coin = Obj("Coin", x, 0, 0);
+			coin.tag = "coin";
+			Collider c = coin.AddComponent<Collider>();
+			c.isTrigger = true;
+			target.cointstarget++;
+		}
+		GameObject standing = Animal(kinds[(n - 1) % 7] + "1", 20, target);
+		standing.AddComponent<status>().light = Light(standing);
+		GameObject moving = Animal(kinds[n % 7] + "2", 45, target);
+		moving.AddComponent<FreeAI>();
+		moving.AddComponent<DistanceActive>();
+		moving.AddComponent<AICount>();
+		moving.AddComponent<newstatus>().light = Light(moving);
+		GameObject attacker = Animal(kinds[(n + 1) % 7] + "3", 70, target);
+		standingai ai = attacker.AddComponent<standingai>();
+		ai.anim = attacker.AddComponent<Animation>();
+		ai.light = Light(attacker);
+		Collider zone = Obj("Attackzone", 70, 0, 0).AddComponent<Collider>();
+		zone.radius = 10;
+		zone.isTrigger = true;
+		zone.gameObject.AddComponent<attackplayer>();
+
+		Tex("Control", 0.02f, 0.02f, 150, 150);
+		Tex("Notrun", 0.6f, 0.05f, 100, 100);
+		Tex("Run", 0.7f, 0.05f, 100, 100);
+		Tex("Notrun1", 0.78f, 0.05f, 100, 100);
+		Tex("Attack", 0.88f, 0.1f, 120, 120);
+		Tex("Pausesymbol", 0.02f, 0.88f, 70, 70);
+		Tex("Pausebg", 0.3f, -1.5f, 512, 420);
+		foreach (string button in new[] { "Moregames", "Reset", "Mute", "Home" }) Tex(button, 0.45f, -1.5f, 120, 60);
+		Tex("Close", 0.6f, -1.5f, 60, 60);
+		Tex("complete", 0.3f, 1.5f, 512, 100);
+		Tex("Continue", 0.42f, -1, 200, 80);
+		for (int i = 1; i <= 3; i++) Tex("Star" + i, 0.25f + 0.1f * i, 1.5f, 80, 80);
+		Tex("Screen", 0, 0, 1280, 720);
 	}
 }

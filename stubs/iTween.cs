@@ -1,5 +1,6 @@
 // Stand-in for the iTween tween library: a small working replacement. MoveTo, RotateTo and FadeTo run one tween each on an object over
 // "time" (1 s) after "delay" (0), on scaled game time, with the ease types the scripts name; keys are case-blind and unknown ones ignored.
+// A tween that starts replaces the object's running tween of the same kind.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -25,14 +26,8 @@ public class iTween : MonoBehaviour
 	public static void RotateTo(GameObject target, Hashtable args) { Launch(target, "rotate", args); }
 	public static void FadeTo(GameObject target, Hashtable args) { Launch(target, "fade", args); }
 
-	// A new tween of one kind replaces the object's running tween of that kind.
 	static void Launch(GameObject target, string kind, Hashtable args)
 	{
-		foreach (Component c in target.components.ToArray())
-		{
-			iTween old = c as iTween;
-			if (old != null && old.kind == kind) Engine.Remove(old);
-		}
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;
 		tween.args = args;
@@ -51,6 +46,12 @@ public class iTween : MonoBehaviour
 			if (elapsed < delay) return;
 			elapsed -= delay;
 			running = true;
+			// A tween that starts replaces the object's running tween of the same kind.
+			foreach (Component c in gameObject.components.ToArray())
+			{
+				iTween other = c as iTween;
+				if (other != null && other != this && other.running && other.kind == kind) Engine.Remove(other);
+			}
 			from = kind == "move" ? transform.position : transform.eulerAngles;
 			to = new Vector3(Arg("x", from.x), Arg("y", from.y), Arg("z", from.z));
 			fromAlpha = guiTexture != null ? guiTexture.color.a : guiText != null ? guiText.color.a : 0;

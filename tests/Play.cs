@@ -30,6 +30,18 @@ public abstract class Play
 		foreach (string c in commands) Program.Command(c);
 	}
 
+	// From the menu: the level view, level n and its Play.
+	protected void PlayLevel(int n)
+	{
+		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) < n) PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, n);
+		Start();
+		Do("wait 8", "tap Play", "wait 3");
+		for (int page = 0; page < (n - 1) / 3; page++) Do("tap Next", "wait 1.5");
+		Do("tap Level" + n, "wait 1", "tap lvlPlay", "wait 0.07");
+	}
+
+	protected static float LionX() { return GameObject.Find("Lion1(Clone)").transform.position.x; }
+
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 	protected static GUITexture Tex(string name) { return GameObject.Find(name).guiTexture; }
 	protected static float Y(string name) { return GameObject.Find(name).transform.position.y; }
