@@ -146,6 +146,13 @@ public static class Scenes
 		GameObject cam = Obj("Main Camera", 7, 1, 0, lion.transform);
 		cam.AddComponent<Camera>();
 		cam.AddComponent<newsmoothfollow>().Player1 = lion.transform;
+		// Where the camera sits, and where it draws in while its sensor above meets Terrain.
+		Obj("Cameraposition1", -7, 1, 0, lion.transform);
+		Obj("Cameraposition2", -5, 4, 0, lion.transform);
+		Collider sensor = Obj("Camtrigger", -7, 5, 0, lion.transform).AddComponent<Collider>();
+		sensor.radius = 1;
+		sensor.isTrigger = true;
+		sensor.gameObject.AddComponent<camtrigger>().maincamera = cam.camera;
 		return lion;
 	}
 
@@ -211,5 +218,60 @@ public static class Scenes
 		Tex("Continue", 0.42f, -1, 200, 80);
 		for (int i = 1; i <= 3; i++) Tex("Star" + i, 0.25f + 0.1f * i, 1.5f, 80, 80);
 		Tex("Screen", 0, 0, 1280, 720);
+		Cover();
+		Tex("Boost", 0.9f, 0.7f, 80, 80).gameObject.AddComponent<_boost>().FadeTime = 25;
+
+		// A hill of Terrain above the way, which only the camera's sensor meets.
+		GameObject ground = Obj("Terrain", 40, 9, 0);
+		ground.AddComponent<Collider>().radius = 5;
+		Terrain terrain = ground.AddComponent<Terrain>();
+		terrain.terrainData = new TerrainData();
+		changetexture textures = ground.AddComponent<changetexture>();
+		textures.terrain = terrain;
+		textures.terraindata = terrain.terrainData;
+		textures.TerrainTextures = new Texture2D[3];
+		for (int i = 0; i < 3; i++) textures.TerrainTextures[i] = new Texture2D { name = "terrain" + i };
+		textures.Grasstex = new Texture2D[4];
+		for (int i = 0; i < 4; i++) textures.Grasstex[i] = new Texture2D { name = "grass" + i };
+
+		GameObject map = Obj("Map Camera", 0, 60, 0);
+		map.AddComponent<Camera>();
+		map.AddComponent<mapcamera>();
+		Obj("mapcamera", 80, 60, 0);
+
+		cameramovement fly = Obj("Flyover", 0, 20, 30).AddComponent<cameramovement>();
+		fly.waypoints = new[] { Obj("Flypoint1", 10, 20, 30).transform, Obj("Flypoint2", 10, 20, 40).transform, Obj("Flypoint3", 0, 20, 40).transform };
+		wpobstacle obstacle = Obj("Obstacle", 30, 0, 20).AddComponent<wpobstacle>();
+		obstacle.waypoints = new[] { Obj("Obstaclepoint1", 30, 0, 10).transform, Obj("Obstaclepoint2", 30, 0, 20).transform };
+		obstacle.loop = true;
+
+		if (n == 1) Tutorial();
+	}
+
+	// Level 1's help panels, at viewport positions, each with its close button on it where no other panel's is.
+	static void Tutorial()
+	{
+		Lvl1Gui gui = Obj("Lvl1Gui", 0, 0, 0).AddComponent<Lvl1Gui>();
+		Transform panels = Obj("lvl1gui", 0, 0, 0, gui.transform).transform;
+		gui.lvl1gui = panels.gameObject;
+		Panel("walkhelp", "walkhelpclose", 1.5f, 0.5f, 0.2f, 0.15f, panels);
+		Panel("runhelp", "runhelpclose", 1.5f, 0.5f, 0.2f, -0.15f, panels);
+		Panel("attacbuttonhelp", "attc1close", 0.5f, -1, -0.2f, 0.15f, panels);
+		Panel("attac2help", "attc2close", 0.5f, -1, -0.2f, -0.15f, panels);
+		Tex("fallowstarstarget", 0.5f, 0.85f, 400, 60, gui.transform, 0);
+		gui.walkhelpmainposs = Obj("walkhelpmainposs", 0.5f, 0.5f, 0);
+		gui.walkhelpleftposs = Obj("walkhelpleftposs", -1, 0.5f, 0);
+		gui.runhelpmainposs = Obj("runhelpmainposs", 0.5f, 0.5f, 0);
+		gui.runhelprightposs = Obj("runhelprightposs", 1.5f, 0.5f, 0);
+		gui.attc1mainposs = Obj("attc1mainposs", 0.5f, 0.5f, 0);
+		gui.attc1downposs = Obj("attc1downposs", 0.5f, -1, 0);
+		gui.attc2mainposs = Obj("attc2mainposs", 0.5f, 0.5f, 0);
+		gui.attc2downposs = Obj("attc2downposs", 0.5f, -1, 0);
+	}
+
+	static void Panel(string name, string close, float x, float y, float closex, float closey, Transform parent)
+	{
+		Transform panel = Tex(name, x, y, 600, 300, parent).transform;
+		Tex(close, closex, closey, 60, 60, panel);
 	}
 }

@@ -7,6 +7,7 @@ public class Nameoftheanimal : MonoBehaviour {
 
 	public static string nameoftheanimal;
 	bool nottriggered;
+	bool forattackhelp;
 	GameObject effect;
 
 	// Use this for initialization
@@ -23,6 +24,12 @@ public class Nameoftheanimal : MonoBehaviour {
 			move.attacknow=true;
 			nameoftheanimal=col.gameObject.name;
 			move.attackbtn.gameObject.SetActive(true);
+			// Level 1 only: the attack-button hint is raised once, the first time the button shows.
+			if(move.currentlevel==1 && !forattackhelp)
+			{
+				forattackhelp=true;
+				Lvl1Gui.distanceactive=true;
+			}
 		}
 
 		if(col.gameObject.name=="nottocollide")
