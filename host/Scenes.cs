@@ -20,6 +20,8 @@ public static class Scenes
 		if (scene == "Loading1") new GameObject("Loading1").AddComponent<loading1>();
 		if (scene == "upgradelion") new GameObject("upgradelion").AddComponent<Upgradelion>();
 		if (scene.StartsWith("LEVEL")) Level(int.Parse(scene.Substring(5)));
+		if (scene == "levelcomplete") Results(true);
+		if (scene == "levelfail") Results(false);
 	}
 
 	static GameObject Obj(string name, float x, float y, float z, Transform parent = null)
@@ -129,6 +131,33 @@ public static class Scenes
 
 		if (GameObject.Find("TestTimer") == null) new GameObject("TestTimer").AddComponent<TestTimer>();
 		Cover();
+	}
+
+	// The level complete and level failed screens: the panel, its labels and buttons, all off screen until they slide in.
+	static void Results(bool complete)
+	{
+		Transform group = Group("Guigroup");
+		if (complete) group.gameObject.AddComponent<Levelcomplete>().Guigroup = group;
+		else group.gameObject.AddComponent<Levelfail>().Guigroup = group;
+		Tex("Bg", 0.2f, -1.5f, 768, 480, group);
+		Tex("Footer", 0, -1, 1280, 90, group);
+		Tex("Completetitle", 0.35f, 1.5f, 384, 80, group);
+		Tex("Completetext", 0.3f, 1.5f, 512, 60, group);
+		Tex("Results", 0.35f, 1.5f, 384, 50, group);
+		Tex("Coinscollected", 0.25f, 1.5f, 200, 40, group);
+		Tex("Totalscore", 0.25f, 1.5f, 200, 40, group);
+		Tex("Next", 0.8f, -1, 120, 80, group);
+		Tex("Replay", 0.6f, -1, 120, 80, group);
+		Tex("Moregames", 0.05f, -1, 120, 80, group);
+		foreach (string label in new[] { "Reward", "Coinsamount", "Totalamount" }) Text(label, 0.6f, 1.5f);
+		Text("Collectedcoins", 0.4f, 1.5f);
+		if (!complete) return;
+		Tex("Animals", 0.25f, 1.5f, 200, 40, group);
+		Tex("Fbshare", 0.4f, -1, 120, 60, group);
+		Tex("Achievements", 0.02f, 1.5f, 90, 60, group);
+		Tex("Leaderboard", 0.1f, 1.5f, 90, 60, group);
+		Tex("Coins", 0.9f, 1.5f, 60, 60, group);
+		Text("Animalskilled", 0.4f, 1.5f);
 	}
 
 	// Placed at Playerpos, the lion faces +x with the follow camera behind it; Liontrigger reaches ahead.

@@ -81,10 +81,6 @@ public class Levelfail : MonoBehaviour
 		iTween.MoveTo(GameObject.Find("Coinsamount").gameObject, iTween.Hash("y",0.615,  "time", 1, "delay",1, "easetype", "easeOutQuint" ));
 
 
-		// This adds the coin cash to the saved total a second time, after the labels have already
-		// been set.
-		PlayerPrefs.SetInt (gameEnum.Totalcash,PlayerPrefs.GetInt(gameEnum.Totalcash)+leveltarget.coinscollected*100);
-
 
 
 	}

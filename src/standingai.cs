@@ -37,6 +37,7 @@ public class standingai : MonoBehaviour {
 			timecount += 0.02f;
 			if(timecount >5){
 			print ("Lion to be killed");
+			Application.LoadLevel("levelfail");
 			}
 		}else{
 			anim.CrossFade("idle1",0.2f);

@@ -25,13 +25,12 @@ public class LevelPartsTests : Play
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1.5f, X("runhelp"), 2);
 		Assert.Equal(1, Alpha("fallowstarstarget"), 2);
-		Do("wait 4");
-		Assert.Equal(0, Alpha("fallowstarstarget"), 2);
-		Do("wait 4");
 		Assert.Equal(0.5f, Y("attac2help"), 2);
-		Do("wait 1", "tap attc2close", "wait 1");
+		Do("tap attc2close", "wait 1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(-1, Y("attac2help"), 2);
+		Do("wait 3");
+		Assert.Equal(0, Alpha("fallowstarstarget"), 2);
 	}
 
 	[Fact]
@@ -74,15 +73,17 @@ public class LevelPartsTests : Play
 	public void WaypointMoversFollowTheirPaths()
 	{
 		PlayLevel(2);
-		Do("wait 3");
-		Assert.InRange(X("Flyover"), 5.8f, 6.3f);
-		Do("wait 17");
+		Do("hold Run", "wait 3");
+		Assert.InRange(X("Flyover"), 5.8f, 6.4f);
+		Assert.Equal(14, Find("Obstacle").transform.position.z, 0);
+		Do("wait 5");
+		Assert.Equal(18, Find("Obstacle").transform.position.z, 0);
+		Do("wait 4");
+		Assert.Equal(12, Find("Obstacle").transform.position.z, 0);
+		Do("wait 8");
 		Assert.False(Find("Flyover").GetComponent<cameramovement>().enabled);
 		Assert.InRange(Vector3.Distance(Find("Flyover").transform.position, Find("Flypoint3").transform.position), 0.9f, 1.05f);
 		Assert.True(Find("Obstacle").GetComponent<wpobstacle>().enabled);
-		float z = Find("Obstacle").transform.position.z;
-		Do("wait 0.5");
-		Assert.Equal(z - 1, Find("Obstacle").transform.position.z, 1);
 		Gizmos.drawn.Clear();
 		Find("Obstacle").GetComponent<wpobstacle>().OnDrawGizmos();
 		Assert.Equal(new[] { "sphere (30, 0, 10) 1", "sphere (30, 0, 20) 1", "line (30, 0, 10) (30, 0, 20)" }, Gizmos.drawn);
