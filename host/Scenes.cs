@@ -22,6 +22,8 @@ public static class Scenes
 		if (scene.StartsWith("LEVEL")) Level(int.Parse(scene.Substring(5)));
 		if (scene == "levelcomplete") Results(true);
 		if (scene == "levelfail") Results(false);
+		if (scene == "levels") new GameObject("levels").AddComponent<levels>();
+		if (scene == "levelselection") Selection();
 	}
 
 	static GameObject Obj(string name, float x, float y, float z, Transform parent = null)
@@ -131,6 +133,17 @@ public static class Scenes
 
 		if (GameObject.Find("TestTimer") == null) new GameObject("TestTimer").AddComponent<TestTimer>();
 		Cover();
+	}
+
+	static void Selection()
+	{
+		lvlselection picker = new GameObject("levelselection").AddComponent<lvlselection>();
+		Transform buttons = picker.Levelsgroup = Group("Levelsgroup");
+		Tex("Play", 0.45f, -1, 128, 90, buttons);
+		Tex("Back", 0.02f, 1.5f, 90, 60, buttons);
+		Tex("Level1", 0.3f, -1, 150, 100, buttons);
+		Tex("Level2", 0.55f, -1, 150, 100, buttons);
+		Tex("Coins", 0.85f, 0.9f, 60, 60, buttons);
 	}
 
 	// The level complete and level failed screens: the panel, its labels and buttons, all off screen until they slide in.

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plain GUI level picker; only LEVEL1 and LEVEL2 go through the Loading scene and set levelnumber.
+/// Plain GUI level picker; only LEVEL1 and LEVEL2 go through the Loading scene and set the level
+/// that is played, menucamera.levelnumber.
 /// </summary>
 public class levels : MonoBehaviour {
 	public static int levelnumber;
@@ -11,12 +12,12 @@ public class levels : MonoBehaviour {
 			Application.LoadLevel("Loading");
 			// Set after LoadLevel is requested; the scene switch happens at frame end, so the
 			// value is stored in time.
-			levelnumber=1;
+			menucamera.levelnumber=1;
 		}
 		if (GUI.Button(new Rect(0,150,100, 100), "LEVEL2")) {
 			loading.levelname="LEVEL2";
 			Application.LoadLevel("Loading");
-			levelnumber=2;
+			menucamera.levelnumber=2;
 		}
 		if (GUI.Button(new Rect(0,300,100, 100), "LEVEL3")) {
 			Application.LoadLevel("LEVEL3");

@@ -5,7 +5,8 @@ public class lvlselection : MonoBehaviour {
 	// Use this for initialization
 	public Transform Levelsgroup;
 	/// <summary>
-	/// Stays 0 until a level button is tapped; Play is ignored while it is 0.
+	/// Kept, but the chosen level is menucamera.levelnumber, the one that is played: it stays 0
+	/// until a level button is tapped, and Play is ignored while it is 0.
 	/// </summary>
 	public static int levelnumber;
 	
@@ -38,7 +39,7 @@ public class lvlselection : MonoBehaviour {
     {
 	 // Play needs a chosen level and a non-empty loading1 scene name, then routes through Loading1
 	 // to the upgradelion scene.
-	 if (GameObject.Find("Play").guiTexture.GetScreenRect().Contains(pos) && loading1.levelname1!=string.Empty && levelnumber!=0)
+	 if (GameObject.Find("Play").guiTexture.GetScreenRect().Contains(pos) && loading1.levelname1!=string.Empty && menucamera.levelnumber!=0)
         {
 		
 		   loading1.levelname1="upgradelion";
@@ -63,11 +64,11 @@ public class lvlselection : MonoBehaviour {
 		 if (GameObject.Find("Level1").guiTexture.GetScreenRect().Contains(pos))
         {
             
-          levelnumber=1;
+          menucamera.levelnumber=1;
         }
 		 if (GameObject.Find("Level2").guiTexture.GetScreenRect().Contains(pos))
         {
-           levelnumber=2;
+           menucamera.levelnumber=2;
           
         }
 		
