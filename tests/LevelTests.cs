@@ -63,12 +63,6 @@ public class LevelTests : Play
 		Assert.Equal(2, leveltarget.coinscollected);
 	}
 
-	// Walks level n, attacking each of its three animals as it comes in reach.
-	void HuntAll()
-	{
-		Do("wait 4.4", "tap Attack", "wait 6", "tap Attack", "wait 6.5", "tap Attack", "wait 1.1");
-	}
-
 	[Fact]
 	public void CompleteLevelShowsStarsAndContinues()
 	{

@@ -40,6 +40,12 @@ public abstract class Play
 		Do("tap Level" + n, "wait 1", "tap lvlPlay", "wait 0.07");
 	}
 
+	// Walks the level, attacking each of its three animals as it comes in reach.
+	protected void HuntAll()
+	{
+		Do("wait 4.4", "tap Attack", "wait 6", "tap Attack", "wait 6.5", "tap Attack", "wait 1.1");
+	}
+
 	protected static float LionX() { return GameObject.Find("Lion1(Clone)").transform.position.x; }
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }

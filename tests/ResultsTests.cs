@@ -6,7 +6,8 @@ public class ResultsTests : Play
 	void CompleteLevel(int n)
 	{
 		PlayLevel(n);
-		Do("wait 4.4", "tap Attack", "wait 6", "tap Attack", "wait 6.5", "tap Attack", "wait 5.6", "tap Continue", "wait 0.1");
+		HuntAll();
+		Do("wait 4.5", "tap Continue", "wait 0.1");
 		Assert.Equal("scene levelcomplete", Scenes()[Scenes().Count - 1]);
 	}
 
@@ -56,7 +57,8 @@ public class ResultsTests : Play
 		CompleteLevel(2);
 		Do("wait 3", "tap Replay", "wait 0.1");
 		Assert.Equal("scene LEVEL2", Scenes()[Scenes().Count - 1]);
-		Do("wait 4.4", "tap Attack", "wait 6", "tap Attack", "wait 6.5", "tap Attack", "wait 5.6", "tap Continue", "wait 3", "tap Next", "wait 3");
+		HuntAll();
+		Do("wait 4.5", "tap Continue", "wait 3", "tap Next", "wait 3");
 		Assert.Equal("scene menu", Scenes()[Scenes().Count - 1]);
 		Assert.Equal(0.35f, Y("Level1"), 2);
 		Assert.True(Y("Play") < 0);
