@@ -154,7 +154,8 @@ public static class Scenes
 		else group.gameObject.AddComponent<Levelfail>().Guigroup = group;
 		Tex("Bg", 0.2f, -1.5f, 768, 480, group);
 		Tex("Footer", 0, -1, 1280, 90, group);
-		Tex("Completetitle", 0.35f, 1.5f, 384, 80, group);
+		// Levelfail slides in neither the title nor the reward, so on its screen they stand in view.
+		Tex("Completetitle", 0.35f, complete ? 1.5f : 0.63f, 384, 80, group);
 		Tex("Completetext", 0.3f, 1.5f, 512, 60, group);
 		Tex("Results", 0.35f, 1.5f, 384, 50, group);
 		Tex("Coinscollected", 0.25f, 1.5f, 200, 40, group);
@@ -162,7 +163,8 @@ public static class Scenes
 		Tex("Next", 0.8f, -1, 120, 80, group);
 		Tex("Replay", 0.6f, -1, 120, 80, group);
 		Tex("Moregames", 0.05f, -1, 120, 80, group);
-		foreach (string label in new[] { "Reward", "Coinsamount", "Totalamount" }) Text(label, 0.6f, 1.5f);
+		Text("Reward", 0.6f, complete ? 1.5f : 0.54f);
+		foreach (string label in new[] { "Coinsamount", "Totalamount" }) Text(label, 0.6f, 1.5f);
 		Text("Collectedcoins", 0.4f, 1.5f);
 		if (!complete) return;
 		Tex("Animals", 0.25f, 1.5f, 200, 40, group);

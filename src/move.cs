@@ -28,6 +28,7 @@ public class move : MonoBehaviour {
 		isattacking = false;
 		isrunning = false;
 		animationend = false;
+		attackplayer.attacklion = false;
 		attackbtn = GameObject.Find("Attack").guiTexture;
 		runbtn = GameObject.Find("Run").guiTexture;
 		controlbtn = GameObject.Find("Control").guiTexture;

@@ -32,11 +32,12 @@ public class standingai : MonoBehaviour {
 		if (attackplayer.attacklion) {
 			anim.CrossFade("Attack",0.2f);
 			anim["Attack"].wrapMode = WrapMode.Loop;
-			// Adds a fixed 0.02 per frame, not frame time, so reaching 5 takes 250 attack frames
-			// whatever the frame rate.
-			timecount += 0.02f;
+			// Adds 0.02 per frame at full speed and nothing while time stands still, so a paused
+			// game does not count.
+			timecount += 0.02f * Time.timeScale;
 			if(timecount >5){
 			print ("Lion to be killed");
+			Time.timeScale = 1;
 			Application.LoadLevel("levelfail");
 			}
 		}else{

@@ -109,18 +109,21 @@ public class LevelTests : Play
 	public void PauseStopsTimeAndItsButtonsWork()
 	{
 		PlayLevel(2);
-		Do("tap Pausesymbol", "wait 1.4");
+		// Paused inside the standing animal's zone: its attack waits while time stands still.
+		Do("wait 15.3", "tap Pausesymbol", "wait 1.4");
 		Assert.Equal(1, Time.timeScale);
 		Do("wait 0.2");
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0.575f, Y("Home"), 2);
-		Do("tap Close", "wait 1.5");
+		Do("wait 6");
+		Assert.Equal(0, Time.timeScale);
+		Assert.DoesNotContain("Lion to be killed", log);
+		Do("tap Reset", "wait 6");
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(new[] { "scene LEVEL2", "scene LEVEL2" }, Scenes().FindAll(s => s.StartsWith("scene LEVEL")));
+		Do("tap Pausesymbol", "wait 2", "tap Close", "wait 1.5");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(Y("Home") < 0);
-		Do("tap Pausesymbol", "wait 2", "tap Reset", "wait 0.1");
-		Assert.Equal(1, Time.timeScale);
-		Assert.Equal("scene LEVEL2", Scenes()[Scenes().Count - 1]);
-		Assert.Equal(2, Scenes().FindAll(s => s == "scene LEVEL2").Count);
 		Do("tap Pausesymbol", "wait 2", "tap Home", "wait 0.1");
 		Assert.Equal("scene menu", Scenes()[Scenes().Count - 1]);
 	}

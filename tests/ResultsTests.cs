@@ -81,7 +81,12 @@ public class ResultsTests : Play
 		Do("wait 1.1");
 		Assert.Contains("ad: LEVEL_FAIL", log);
 		Assert.Equal(1500, PlayerPrefs.GetInt(gameEnum.Totalcash));
-		Do("wait 1.5", "tap Replay", "wait 0.1");
+		Do("wait 1.5", "look");
+		Assert.Contains(log, l => l.StartsWith("Reward at") && l.EndsWith("text \"1000\""));
+		Assert.Contains(log, l => l.StartsWith("Completetitle (") && l.Contains("texture lvlcomtitles/title"));
+		Assert.Contains(log, l => l.StartsWith("Replay ("));
+		Do("tap Replay", "wait 6");
 		Assert.Equal("scene LEVEL2", Scenes()[Scenes().Count - 1]);
+		Assert.Single(log, "Lion to be killed");
 	}
 }
