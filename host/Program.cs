@@ -31,7 +31,8 @@ public static class Program
 		else if (verb == "tap" || verb == "hold" || verb == "release")
 		{
 			Vector2? point = Point(rest);
-			if (point == null) Engine.log("nothing called " + rest + " on screen");
+			// A finger only touches the screen.
+			if (point == null || !new Rect(0, 0, Screen.width, Screen.height).Contains(point.Value)) Engine.log("nothing called " + rest + " on screen");
 			else if (verb == "tap") Engine.Tap(point.Value);
 			else if (verb == "hold") Engine.Hold(point.Value);
 			else Engine.Release(point.Value);

@@ -82,7 +82,10 @@ public class MenuTests : Play
 		Start();
 		Do("wait 8", "tap Play", "wait 3", "tap lvlPlay", "wait 1");
 		Assert.Equal(new[] { "scene menu" }, Scenes());
-		Do("tap Level1", "wait 2", "tap lvlPlay", "wait 1");
+		Do("tap Level1", "wait 2", "tap lvlBack", "wait 3", "tap lvlPlay", "tap 640 -100", "wait 1");
+		Assert.Equal(new[] { "scene menu" }, Scenes());
+		Assert.Equal(new[] { "nothing called lvlPlay on screen", "nothing called 640 -100 on screen" }, log.Where(l => l.StartsWith("nothing")));
+		Do("tap Play", "wait 3", "tap lvlPlay", "wait 1");
 		Assert.Equal(new[] { "scene menu", "scene Loading1", "scene upgradelion", "scene Loading", "scene LEVEL1" }, Scenes());
 	}
 
