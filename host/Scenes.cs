@@ -131,7 +131,7 @@ public static class Scenes
 		for (int i = 0; i < packs.Length; i++)
 			Tex(packs[i], (i / 3) * 1.03762f + (i % 3) * 0.25f, 0, 160, 200, icons);
 
-		if (GameObject.Find("TestTimer") == null) new GameObject("TestTimer").AddComponent<TestTimer>();
+		new GameObject("TestTimer").AddComponent<TestTimer>();
 		Cover();
 	}
 
@@ -189,7 +189,9 @@ public static class Scenes
 		Obj("Capsule", 0, 1, 0, lion.transform);
 		GameObject cam = Obj("Main Camera", 7, 1, 0, lion.transform);
 		cam.AddComponent<Camera>();
-		cam.AddComponent<newsmoothfollow>().Player1 = lion.transform;
+		newsmoothfollow follow = cam.AddComponent<newsmoothfollow>();
+		follow.Player1 = lion.transform;
+		follow.countDownSeconds = 120;
 		// Where the camera sits, and where it draws in while its sensor above meets Terrain.
 		Obj("Cameraposition1", -7, 1, 0, lion.transform);
 		Obj("Cameraposition2", -5, 4, 0, lion.transform);
@@ -263,7 +265,7 @@ public static class Scenes
 		for (int i = 1; i <= 3; i++) Tex("Star" + i, 0.25f + 0.1f * i, 1.5f, 80, 80);
 		Tex("Screen", 0, 0, 1280, 720);
 		Cover();
-		Tex("Boost", 0.9f, 0.7f, 80, 80).gameObject.AddComponent<_boost>().FadeTime = 25;
+		Tex("Boost", 0.9f, 0.7f, 80, 80).gameObject.AddComponent<_boost>();
 
 		// A hill of Terrain above the way, which only the camera's sensor meets.
 		GameObject ground = Obj("Terrain", 40, 9, 0);

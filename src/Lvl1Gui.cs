@@ -53,7 +53,7 @@ public class Lvl1Gui : MonoBehaviour
 		// 90 frames. The 0.1 check keeps it from reaching zero.
 		if(fortimecount && Time.timeScale>0.1f)
 		{
-			timecount=timecount-0.01f;
+			timecount=Time.timeScale-0.01f;
 			Time.timeScale=timecount;
 		}
 
@@ -87,34 +87,37 @@ public class Lvl1Gui : MonoBehaviour
 
 		if(GameObject.Find("walkhelpclose").guiTexture.GetScreenRect().Contains(position))
 		{
-			// Closing a help panel puts time back to full speed and stops the ramp. timecount
-			// itself is not reset.
+			// Closing a help panel puts time back to full speed and stops the ramp. The next
+			// ramp eases down from the time scale it finds.
 			Time.timeScale = 1;
 			StartCoroutine("forcamslow");
 			fortimecount=false;
 			iTween.MoveTo(GameObject.Find("walkhelp"), iTween.Hash("x",walkhelpleftposs.transform.position.x, "time", 0.6f, "dealy",0.01, "easetype", "easeInQuad" ));
-			iTween.MoveTo(GameObject.Find("runhelp"), iTween.Hash("x",runhelpmainposs.transform.position.x, "time", 0.8f, "dealy",0.8, "easetype", "easeOutQuad" ));
+			iTween.MoveTo(GameObject.Find("runhelp"), iTween.Hash("x",runhelpmainposs.transform.position.x, "time", 0.8f, "delay",0.8, "easetype", "easeOutQuad" ));
 
 		}
 
 		if(GameObject.Find("runhelpclose").guiTexture.GetScreenRect().Contains(position))
 		{
 			Time.timeScale = 1;
+			StopCoroutine("forcamslow");
 			fortimecount=false;
 			iTween.MoveTo(GameObject.Find("runhelp"), iTween.Hash("x",runhelprightposs.transform.position.x, "time", 0.6f, "dealy",0.01, "easetype", "easeInQuad" ));
-			iTween.FadeTo(GameObject.Find("fallowstarstarget"),iTween.Hash("alpha",1,"time", 0.8f, "dealy",0.8, "easetype", "easeOutQuad")); 
+			iTween.FadeTo(GameObject.Find("fallowstarstarget"),iTween.Hash("alpha",1,"time", 0.8f, "delay",0.8, "easetype", "easeOutQuad")); 
 			StartCoroutine("forgamestart");
 		}
 
 		if(GameObject.Find("attc1close").guiTexture.GetScreenRect().Contains(position))
 		{
 			Time.timeScale = 1;
+			StopCoroutine("forcamslow");
 			fortimecount=false;
 			iTween.MoveTo(GameObject.Find("attacbuttonhelp"), iTween.Hash("y",attc1downposs.transform.position.y, "time", 0.6f, "dealy",0.01, "easetype", "easeInQuad" ));
 		}
 		if(GameObject.Find("attc2close").guiTexture.GetScreenRect().Contains(position))
 		{
 			Time.timeScale = 1;
+			StopCoroutine("forcamslow");
 			fortimecount=false;
 			iTween.MoveTo(GameObject.Find("attac2help"), iTween.Hash("y",attc2downposs.transform.position.y, "time", 0.6f, "dealy",0.01, "easetype", "easeInQuad" ));
 		}

@@ -5,6 +5,11 @@ public class TestTimer : MonoBehaviour {
     public static TestTimer instance;
    
     private void Start () {
+        // The scene that holds the timer can load again; the kept timer goes on counting alone.
+        if (instance != null && instance != this) {
+            Destroy(gameObject);
+            return;
+        }
         instance = this;
         DontDestroyOnLoad(gameObject);
         // Counts up once a second, starting one second after Start.

@@ -19,7 +19,7 @@ public class _boost : MonoBehaviour {
 	}
 	void fadeIn (){
 		Color Opa = guiTexture.color;
-		float cal = Mathf.InverseLerp (0, 0.2f, FadeTime / FadeMax);
+		float cal = Mathf.InverseLerp (1 / FadeMax, 4.9f / FadeMax, FadeTime / FadeMax);
 		Opa.a = cal;
 		guiTexture.color = Opa;
 		

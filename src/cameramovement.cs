@@ -38,6 +38,7 @@ public class cameramovement : MonoBehaviour {
     void Update()
     {
 	      
+		if (!isstart) return;
 		
                 // Needs at least one waypoint, or indexing waypoints throws.
                 if (Vector3.Distance(_transform.position, waypoints[targetwaypoint].position) <= waypointRadius)
@@ -47,9 +48,10 @@ public class cameramovement : MonoBehaviour {
             {
                 targetwaypoint = 0;
                 // Without loop the script disables itself after the last waypoint, leaving the
-                // index at 0.
+                // index at 0 and itself where it stopped.
                 if (!loop) {
                     enabled = false;
+                    return;
 				}
                 
             }

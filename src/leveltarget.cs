@@ -71,8 +71,8 @@ public class leveltarget : MonoBehaviour {
 	            clickcontrol(Input.mousePosition);
 	        }
 		// Needs each kill count to match its target exactly; overshooting a target never completes
-		// the level. This runs every frame once true, so the coroutine is started repeatedly.
-		if (zebrakilled==zebratarget && bearkilled==beartarget && elephantkilled==elephanttarget && stagkilled==stagtarget && rhinokilled==rhinotarget && boarkilled==boartarget && wolfkilled==wolftarget && zebrakilled==zebratarget && move.animationend)
+		// the level. The coroutine sets islevelcomplete at once, so it is started only once.
+		if (zebrakilled==zebratarget && bearkilled==beartarget && elephantkilled==elephanttarget && stagkilled==stagtarget && rhinokilled==rhinotarget && boarkilled==boartarget && wolfkilled==wolftarget && zebrakilled==zebratarget && move.animationend && !islevelcomplete)
 		{
 			
 			
@@ -230,13 +230,14 @@ public class leveltarget : MonoBehaviour {
 		 iTween.MoveTo(GameObject.Find("Reset").gameObject, iTween.Hash("y", 0.335, "time", 1, "delay", 0.5, "easetype", "easeOutExpo"));
 		 iTween.MoveTo(GameObject.Find("Home").gameObject, iTween.Hash("y", 0.575, "time", 1, "delay", 0.5, "easetype", "easeOutExpo"));
             // The pause slide takes 1.5 s in all, so time is frozen only after the menu has
-            // arrived.
-            StartCoroutine(waitforpause());
+            // arrived. Started by name so that Close can stop it.
+            StartCoroutine("waitforpause");
         }
 		if(GameObject.Find("Close").guiTexture.GetScreenRect().Contains(pos))
 		{
 			// Time must be running again before closing, or the tweens back off screen would not
-			// advance.
+			// advance. A pause still on its way is called off.
+			StopCoroutine("waitforpause");
 			Time.timeScale=1;
 			iTween.MoveTo(GameObject.Find("Pausebg").gameObject, iTween.Hash("y", -1.5, "time", 0.5, "delay", 0.5, "easetype", "easeInExpo"));
 		 iTween.MoveTo(GameObject.Find("Mute").gameObject, iTween.Hash("y", -1.5, "time", 0.5, "delay", 0.5, "easetype", "easeInExpo"));

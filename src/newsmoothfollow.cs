@@ -37,7 +37,7 @@ public class newsmoothfollow : MonoBehaviour {
 	    int displaySeconds;
 	    int displayMinutes;
 
-	    private int countDownSeconds;
+	    public int countDownSeconds;
 	    private string text;
 
 	    private Font myFont;
@@ -61,6 +61,9 @@ public class newsmoothfollow : MonoBehaviour {
 			Cam();
 		}
 
+		if (!Player1) {
+			return;
+		}
 		Vector3 tpos = Player1.position + relCameraPos;
 		Vector3 toppos = Player1.position + (Vector3.up * relCameraPosMag);
 		// Five candidates run from the relative offset to straight above the player in quarter

@@ -29,14 +29,16 @@ public class wpobstacle : MonoBehaviour
 	{
 		if (isstart) {
 			// Moves to the next waypoint once within waypointRadius. After the last one it wraps
-			// to 0. Without loop the script disables itself, but this step still moves toward
-			// waypoint 0. An empty array throws here.
+			// to 0. Without loop the script disables itself and stays where it stopped. An empty
+			// array throws here.
 			if (Vector3.Distance(_transform.position, waypoints[targetwaypoint].position) <= waypointRadius) {
 				targetwaypoint++;
 				if (targetwaypoint >= waypoints.Length) {
 					targetwaypoint = 0;
-					if (!loop)
+					if (!loop) {
 						enabled = false;
+						return;
+					}
 				}
 			}
 			// Inside FixedUpdate, deltaTime is the fixed step, so speed is in units per second.

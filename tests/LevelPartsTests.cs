@@ -7,28 +7,29 @@ public class LevelPartsTests : Play
 	public void LevelOneTutorialHintsSlowAndRestoreTime()
 	{
 		PlayLevel(1);
-		Do("wait 5");
-		Assert.Equal(0.5f, Y("attacbuttonhelp"), 2);
-		Assert.True(Time.timeScale < 1);
-		Do("tap attc1close", "wait 1");
+		// A hint closed before its slow motion begins leaves the game at full speed.
+		Do("wait 4.3", "tap attc1close", "wait 1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(-1, Y("attacbuttonhelp"), 2);
-		Do("wait 9");
+		Do("wait 7.5");
 		Assert.Equal(0.5f, X("walkhelp"), 2);
 		Assert.Equal(0.1f, Time.timeScale, 1);
 		Do("tap walkhelpclose");
 		Assert.Equal(1, Time.timeScale);
-		Do("wait 2.5");
+		// The run help's slow motion eases in again from full speed.
+		Do("wait 1.1");
+		Assert.InRange(Time.timeScale, 0.8f, 1);
+		Do("wait 1.4");
 		Assert.Equal(-1, X("walkhelp"), 2);
 		Assert.Equal(0.5f, X("runhelp"), 2);
 		Do("tap runhelpclose", "wait 1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1.5f, X("runhelp"), 2);
-		Assert.Equal(1, Alpha("fallowstarstarget"), 2);
 		Assert.Equal(0.5f, Y("attac2help"), 2);
 		Do("tap attc2close", "wait 1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(-1, Y("attac2help"), 2);
+		Assert.Equal(1, Alpha("fallowstarstarget"), 2);
 		Do("wait 3");
 		Assert.Equal(0, Alpha("fallowstarstarget"), 2);
 	}
@@ -52,7 +53,7 @@ public class LevelPartsTests : Play
 		Assert.True(cam.position.y > lion.position.y);
 		Vector3 look = cam.rotation * Vector3.forward, toLion = (lion.position - cam.position).normalized;
 		Assert.Equal(toLion.ToString(), look.ToString());
-		Assert.Contains(GUI.drawn, d => d.Key == "label 00:05");
+		Assert.Contains(GUI.drawn, d => d.Key == "label 01:55");
 	}
 
 	[Fact]
@@ -118,7 +119,7 @@ public class LevelPartsTests : Play
 			low = System.Math.Min(Alpha("Boost"), low);
 			high = System.Math.Max(Alpha("Boost"), high);
 		}
-		Assert.InRange(low, 0.15f, 0.3f);
+		Assert.InRange(low, 0, 0.1f);
 		Assert.InRange(high, 0.9f, 1);
 	}
 }

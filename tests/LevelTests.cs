@@ -75,6 +75,8 @@ public class LevelTests : Play
 		Assert.True(X("Control") > 1);
 		Assert.Equal(0.7f, Y("complete"), 2);
 		Assert.Equal(0.25f, Y("Continue"), 2);
+		// The results slide in once: no tween is left on them.
+		Assert.Null(Find("complete").GetComponent<iTween>());
 		Assert.Equal(0.5f, Y("Star3"), 2);
 		Assert.True(Y("Star2") > 1);
 		Do("tap Pausesymbol", "wait 2");
@@ -121,6 +123,9 @@ public class LevelTests : Play
 		Do("tap Reset", "wait 6");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(new[] { "scene LEVEL2", "scene LEVEL2" }, Scenes().FindAll(s => s.StartsWith("scene LEVEL")));
+		// Closed before the pause lands, then after.
+		Do("tap Pausesymbol", "wait 1", "tap Close", "wait 1.5");
+		Assert.Equal(1, Time.timeScale);
 		Do("tap Pausesymbol", "wait 2", "tap Close", "wait 1.5");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(Y("Home") < 0);

@@ -133,5 +133,10 @@ public class MenuTests : Play
 		Do("tap Level1", "wait 1", "tap lvlPlay", "wait 1.1");
 		Assert.Equal(5, TestTimer.time1);
 		Assert.NotNull(Find("TestTimer"));
+		// Back at the menu, whose scene holds the timer again, it still counts once a second.
+		Do("tap Pausesymbol", "wait 2", "tap Home", "wait 0.1");
+		int counted = TestTimer.time1;
+		Do("wait 3");
+		Assert.Equal(counted + 3, TestTimer.time1);
 	}
 }
