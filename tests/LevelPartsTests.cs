@@ -18,7 +18,7 @@ public class LevelPartsTests : Play
 		Assert.Equal(1, Time.timeScale);
 		// The run help's slow motion eases in again from full speed.
 		Do("wait 1.1");
-		Assert.InRange(Time.timeScale, 0.8f, 1);
+		Assert.InRange(Time.timeScale, 0.8f, 0.99f);
 		Do("wait 1.4");
 		Assert.Equal(-1, X("walkhelp"), 2);
 		Assert.Equal(0.5f, X("runhelp"), 2);
