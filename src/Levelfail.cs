@@ -49,8 +49,8 @@ public class Levelfail : MonoBehaviour
 		GameObject.Find ("Collectedcoins").guiText.fontSize = fontset;
 		
 		// Random.Range with ints leaves out the upper bound, so a title from 1 to 4 is picked.
-		int level=Random.Range(1,5);
-		GameObject.Find("Completetitle").guiTexture.texture=Resources.Load("lvlcomtitles/title"+level) as Texture2D;
+		int title=Random.Range(1,5);
+		GameObject.Find("Completetitle").guiTexture.texture=Resources.Load("lvlcomtitles/title"+title) as Texture2D;
 
 
 

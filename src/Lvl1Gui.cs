@@ -156,18 +156,18 @@ public class Lvl1Gui : MonoBehaviour
 
 	void resolutionIndependent()
 	{
-		foreach(GUITexture alltextures in allscreens)
+		foreach(GUITexture texture in allscreens)
 		{
 			// Objects tagged "bg" stretch over the whole screen, and everything else is sized from
 			// a 1280x480 layout and centred.
-			if(alltextures.gameObject.tag!="bg")
+			if(texture.gameObject.tag!="bg")
 			{
-				buttoncalculations(alltextures.pixelInset.width,alltextures.pixelInset.height,1280f,480f);
-				alltextures.pixelInset=new Rect(0-(Screen.width/ydashval)/2,0-(Screen.width/zval)/2,Screen.width/ydashval,Screen.width/zval);
+				buttoncalculations(texture.pixelInset.width,texture.pixelInset.height,1280f,480f);
+				texture.pixelInset=new Rect(0-(Screen.width/ydashval)/2,0-(Screen.width/zval)/2,Screen.width/ydashval,Screen.width/zval);
 			}
 			else
 			{
-				alltextures.pixelInset=new Rect(0-Screen.width/2,0-Screen.height/2,Screen.width,Screen.height);
+				texture.pixelInset=new Rect(0-Screen.width/2,0-Screen.height/2,Screen.width,Screen.height);
 			}
 
 		}

@@ -76,11 +76,11 @@ public class cameramovement : MonoBehaviour {
             Gizmos.DrawSphere(waypoints[c].position, waypointRadius);
 			Gizmos.color = Color.red;
 			
-			Vector3 previous = waypoints[c].position;
+			Vector3 current = waypoints[c].position;
             if (c > 0)
             {
-                Vector3 next = waypoints[c - 1].position;
-                Gizmos.DrawLine(next, previous);
+                Vector3 previous = waypoints[c - 1].position;
+                Gizmos.DrawLine(previous, current);
             }
         }
 	

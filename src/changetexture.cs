@@ -115,9 +115,9 @@ public Texture2D[] TerrainTextures;
 	static void UpdateTerrainTexture(TerrainData terrainData, int textureNumberFrom, int textureNumberTo)
     {
       
-        float[,,] mesh = terrainData.GetAlphamaps(0, 0, terrainData.alphamapWidth, terrainData.alphamapHeight);
+        float[,,] alphamaps = terrainData.GetAlphamaps(0, 0, terrainData.alphamapWidth, terrainData.alphamapHeight);
 
-        // loop over each mesh
+        // loop over each cell
         for (int i = 0; i < terrainData.heightmapWidth; i++)
         {
             for (int j = 0; j < terrainData.heightmapHeight; j++)
@@ -125,11 +125,11 @@ public Texture2D[] TerrainTextures;
 
                 // Moves each cell's weight from one texture to another, keeping the larger of the
                 // two.
-                mesh[i, j, textureNumberTo] = Mathf.Max(mesh[i, j, textureNumberFrom], mesh[i, j, textureNumberTo]);
-                mesh[i, j, textureNumberFrom] = 0;
+                alphamaps[i, j, textureNumberTo] = Mathf.Max(alphamaps[i, j, textureNumberFrom], alphamaps[i, j, textureNumberTo]);
+                alphamaps[i, j, textureNumberFrom] = 0;
             }
         }
-        terrainData.SetAlphamaps(0, 0, mesh);
+        terrainData.SetAlphamaps(0, 0, alphamaps);
     }
 	
     
