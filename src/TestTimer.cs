@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class TestTimer : MonoBehaviour {
-	public static int time1 = 60;
+	public static int seconds = 60;
     public static TestTimer instance;
    
     private void Start () {
@@ -17,7 +17,7 @@ public class TestTimer : MonoBehaviour {
     }
     
     public void Timer () {
-        time1 ++;
+        seconds ++;
     }
     
     private void Update () {
@@ -27,7 +27,7 @@ public class TestTimer : MonoBehaviour {
     public void ResetTimer () {
         // Cancelling first keeps two repeats from counting double.
         CancelInvoke ("Timer");
-        time1 = 0;
+        seconds = 0;
         InvokeRepeating ("Timer", 1f, 1f);
     }
 }

@@ -18,10 +18,9 @@ public class _boost : MonoBehaviour {
 		
 	}
 	void fadeIn (){
-		Color Opa = guiTexture.color;
-		float cal = Mathf.InverseLerp (1 / FadeMax, 4.9f / FadeMax, FadeTime / FadeMax);
-		Opa.a = cal;
-		guiTexture.color = Opa;
+		Color color = guiTexture.color;
+		color.a = Mathf.InverseLerp (1 / FadeMax, 4.9f / FadeMax, FadeTime / FadeMax);
+		guiTexture.color = color;
 		
 		if (fadein == true){
 			// FadeTime bounces between about 1 and 4.9, moving 10 units per second, so one full

@@ -6,7 +6,7 @@ public class BgFade : MonoBehaviour
 	/// <summary>
 	/// Set in Start, so it holds the most recently started instance.
 	/// </summary>
-	public static BgFade mee;
+	public static BgFade instance;
 	public GUITexture fadeBg;
 	public float fadeInTime;
 	public float fadeOutTime;
@@ -14,7 +14,7 @@ public class BgFade : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		mee = this;
+		instance = this;
 		// Stretches the fade texture to the full screen before fading.
 		fadeBg.pixelInset = new Rect (0, 0, Screen.width, Screen.height);
 		FadeIn ();

@@ -11,7 +11,7 @@ public class Levelcomplete : MonoBehaviour {
 	{
 		// The full-screen ad shows only once the timer reaches 60, then the timer restarts; the
 		// second ad call runs every time.
-		if(TestTimer.time1>=60)
+		if(TestTimer.seconds>=60)
 		{
 		DaldaLorAdsManager.Instance.ShowAppodeal ();
 		TestTimer.instance.ResetTimer();

@@ -450,7 +450,7 @@ public class menucamera : MonoBehaviour {
 	void lvlsup()
 	{
 		Debug.Log("Level");
-		if (TestTimer.time1 >= 60) 
+		if (TestTimer.seconds >= 60) 
 		{
 			TestTimer.instance.ResetTimer();
 		}

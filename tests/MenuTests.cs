@@ -129,14 +129,14 @@ public class MenuTests : Play
 		Do("wait 1.1");
 		Assert.Equal(0, Alpha("BgFade"), 3);
 		Do("wait 8", "tap Play", "wait 3");
-		Assert.Equal(3, TestTimer.time1);
+		Assert.Equal(3, TestTimer.seconds);
 		Do("tap Level1", "wait 1", "tap lvlPlay", "wait 1.1");
-		Assert.Equal(5, TestTimer.time1);
+		Assert.Equal(5, TestTimer.seconds);
 		Assert.NotNull(Find("TestTimer"));
 		// Back at the menu, whose scene holds the timer again, it still counts once a second.
 		Do("tap Pausesymbol", "wait 2", "tap Home", "wait 0.1");
-		int counted = TestTimer.time1;
+		int counted = TestTimer.seconds;
 		Do("wait 3");
-		Assert.Equal(counted + 3, TestTimer.time1);
+		Assert.Equal(counted + 3, TestTimer.seconds);
 	}
 }

@@ -37,10 +37,10 @@ public class ResultsTests : Play
 	public void FullScreenAdShowsOnceTheTimerReachesSixty()
 	{
 		CompleteLevel(2);
-		TestTimer.time1 = 60;
+		TestTimer.seconds = 60;
 		Do("wait 1.1");
 		Assert.Contains("ad: full screen", log);
-		Assert.Equal(0, TestTimer.time1);
+		Assert.Equal(0, TestTimer.seconds);
 	}
 
 	[Fact]
