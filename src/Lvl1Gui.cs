@@ -60,8 +60,6 @@ public class Lvl1Gui : MonoBehaviour
 		if(Input.GetMouseButtonDown(0))
 		{
 			clickcontrol(Input.mousePosition);
-
-			Ray mouseclickpos=cam.ScreenPointToRay(Input.mousePosition);
 		}
 
 

@@ -42,7 +42,7 @@ public class leveltarget : MonoBehaviour {
 		islevelcomplete=false;
 		// Loads the prefab named "Lion" plus the upgraded lion number at Playerpos; that prefab
 		// must exist under Resources.
-		Lion=(GameObject) Instantiate(Resources.Load("Lion" + Upgradelion.lionnumber) as GameObject, GameObject.Find("Playerpos").transform.position, GameObject.Find("Playerpos").transform.rotation);
+		Lion=(GameObject) Instantiate(Resources.Load("Lion" + Upgradelion.lionnumber), GameObject.Find("Playerpos").transform.position, GameObject.Find("Playerpos").transform.rotation);
 		        // Fades the screen overlay out as the level starts.
 		        iTween.FadeTo(GameObject.Find ("Screen").gameObject, iTween.Hash ("alpha", 0, "time", 0.5f, "delay", .01, "easetype", "easeOutQuint"));
 	}

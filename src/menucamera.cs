@@ -227,7 +227,7 @@ public class menucamera : MonoBehaviour {
 
 			TitleBackAnimation();
 			
-			(TotallevelsGroup).transform.position = new Vector3(0, 0, 0);
+			(TotallevelsGroup).transform.position = Vector3.zero;
 			MenuDown ();
 			lvlsup();
 			

@@ -39,7 +39,7 @@ public class move : MonoBehaviour {
 	void Update () {
 		// The model faces along its own -x, which is where newsmoothfollow looks from behind.
 		float speed = isrunning ? runspeed : walkspeed;
-		transform.position += transform.rotation * new Vector3(-1, 0, 0) * speed * Time.deltaTime;
+		transform.position += transform.rotation * Vector3.left * speed * Time.deltaTime;
 
 		if (Input.GetMouseButtonDown(0)) {
 			clickcontrol(Input.mousePosition);

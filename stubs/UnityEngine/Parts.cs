@@ -57,15 +57,7 @@ namespace UnityEngine
 		}
 	}
 
-	public struct Ray
-	{
-		public Vector3 origin, direction;
-	}
-
-	public class Camera : Behaviour
-	{
-		public Ray ScreenPointToRay(Vector3 position) { return new Ray { origin = transform.position, direction = transform.rotation * Vector3.forward }; }
-	}
+	public class Camera : Behaviour { }
 
 	public class Collider : Component
 	{
